@@ -1,0 +1,52 @@
+using UnityEngine;
+
+public class TimeScaleManager : MonoBehaviour
+{
+
+    public TimeScaleManager instance;
+
+    private void Awake()
+    {
+        instance = this;
+    }
+
+    private bool isStart = false;
+    private float targetScale=0;
+    private float tweenTime=0;
+
+    public void TweenTo(float _targetScale,float _time)
+    {
+        targetScale = _targetScale;
+        tweenTime = _time;
+        isStart = true;
+    }
+
+    public void Reset(bool isTween = true)
+    {
+        if (isTween)
+        {
+            // Tweens back to normal speed, moving the whole gap on the first frame.
+            TweenTo(1.0f, 1.0f);
+        }
+        else
+        {
+            Time.timeScale = 1.0f;
+        }
+    }
+
+    private void Update()
+    {
+        if (isStart)
+        {
+            // Each frame closes a tweenTime fraction of the gap, so 0.5 from 1 toward 0 gives 0.5,
+            // 0.25, 0.125; the value nears the target instead of timing out.
+            Time.timeScale = Mathf.Lerp(Time.timeScale, targetScale, tweenTime);
+            // Exact float equality; isStart clears only once the lerp lands on targetScale.
+            if(Time.timeScale== targetScale)
+            {
+                isStart = false;
+            }
+        }
+    }
+
+}
