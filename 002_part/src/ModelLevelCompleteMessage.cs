@@ -19,11 +19,7 @@ public class ModelLevelCompleteMessage : System.IComparable
         return this._levelID.CompareTo(temp.LevelID);
     }
 
-    /// <summary>
-    /// Hides object.ToString rather than overriding it, so calls through an object reference do not
-    /// use this format.
-    /// </summary>
-    public string ToString()
+    public override string ToString()
     {
         int boolValue = _canChallenge ? 1 : 0;
         return _levelID + "," + boolValue + "," + _starNum + "," + _bestScore;

@@ -1,0 +1,6 @@
+/// <summary>
+/// Why a purchase was dealt, as IPayData.dealSuccess receives it.
+/// </summary>
+public enum DealReason
+{
+}
