@@ -272,6 +272,7 @@ namespace UnityEngine
             Time.deltaTime = 0;
             Time.timeScale = 1;
             Application.platform = RuntimePlatform.LinuxPlayer;
+            PlayerPrefs.values.Clear();
         }
     }
 }

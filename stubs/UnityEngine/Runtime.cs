@@ -1,5 +1,7 @@
-// Stand-in for the Unity engine, not the engine itself: its log, application settings and clock.
+// Stand-in for the Unity engine, not the engine itself: its log, application settings,
+// clock, saved preferences and editor attributes.
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace UnityEngine
@@ -43,5 +45,39 @@ namespace UnityEngine
     {
         RequireReceiver,
         DontRequireReceiver
+    }
+
+    /// <summary>
+    /// Strings kept in memory for the run.
+    /// </summary>
+    public static class PlayerPrefs
+    {
+        internal static readonly Dictionary<string, string> values = new Dictionary<string, string>();
+
+        public static string GetString(string key, string defaultValue)
+        {
+            string value;
+            return values.TryGetValue(key, out value) ? value : defaultValue;
+        }
+
+        public static void SetString(string key, string value)
+        {
+            values[key] = value;
+        }
+
+        public static void Save()
+        {
+        }
+    }
+
+    [AttributeUsage(AttributeTargets.Method)]
+    public class ContextMenuAttribute : Attribute
+    {
+        public readonly string menuItem;
+
+        public ContextMenuAttribute(string itemName)
+        {
+            menuItem = itemName;
+        }
     }
 }

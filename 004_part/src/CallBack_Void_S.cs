@@ -1,0 +1,4 @@
+namespace CommLib
+{
+    public delegate void CallBack_Void_S(string s);
+}
