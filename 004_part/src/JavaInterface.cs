@@ -24,7 +24,7 @@ public class JavaInterface : MonoBehaviour
     }
 
     public void testSuccess(int chargeId){
-        SendMessage("handleResult", "1", SendMessageOptions.DontRequireReceiver);
+        SendMessage("handleResult", chargeId.ToString(), SendMessageOptions.DontRequireReceiver);
     }
 
     void Awake()
@@ -35,7 +35,7 @@ public class JavaInterface : MonoBehaviour
     public void handleResult(string result)
     {
         int chargeId = -1;
-        int.TryParse(result, out chargeId);
+        chargeId = int.TryParse(result, out int parsed) ? parsed : -1;
         Log.d("handleResult|||||||||||||||| : " + result + "__" + chargeId + "__" + onPayResultHandle);
 
             if (this.onPayResultHandle != null)

@@ -272,7 +272,9 @@ namespace UnityEngine
             Time.deltaTime = 0;
             Time.timeScale = 1;
             Application.platform = RuntimePlatform.LinuxPlayer;
+            Application.quitRequested = false;
             PlayerPrefs.values.Clear();
+            AndroidJavaClass.calls.Clear();
         }
     }
 }

@@ -32,6 +32,16 @@ namespace UnityEngine
     {
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
         public static string persistentDataPath = Path.Combine(Path.GetTempPath(), "persistentData");
+        public static bool quitRequested;
+
+        /// <summary>
+        /// Records that the game asked to quit.
+        /// </summary>
+        public static void Quit()
+        {
+            quitRequested = true;
+            Debug.Log("Application.Quit");
+        }
     }
 
     public static class Time
