@@ -15,6 +15,24 @@ namespace UnityEngine
         {
         }
 
+        public static Object FindObjectOfType(Type type)
+        {
+            return Engine.scene.Where(g => g.activeInHierarchy).SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
+        }
+
+        /// <summary>
+        /// Copies a GameObject with its components and children; the copy is active when the
+        /// original is.
+        /// </summary>
+        public static T Instantiate<T>(T original) where T : Object
+        {
+            GameObject source = (GameObject)(Object)original;
+            GameObject copy = source.Clone(null);
+            copy.name = source.name + "(Clone)";
+            copy.SetActive(source.activeSelf);
+            return (T)(Object)copy;
+        }
+
         public override string ToString()
         {
             return name;
@@ -113,6 +131,29 @@ namespace UnityEngine
             }
         }
 
+        internal GameObject Clone(Transform parent)
+        {
+            GameObject copy = new GameObject(name);
+            copy.active = false;
+            copy.tag = tag;
+            copy.transform.parent = parent;
+            copy.transform.localPosition = transform.localPosition;
+            copy.transform.rotation = transform.rotation;
+            copy.transform.localScale = transform.localScale;
+            foreach (Component component in components.Where(c => c != transform))
+            {
+                Component componentCopy = component.Copy();
+                componentCopy.gameObject = copy;
+                copy.components.Add(componentCopy);
+            }
+            foreach (Transform child in transform.children)
+            {
+                child.gameObject.Clone(copy.transform);
+            }
+            copy.active = parent != null && active;
+            return copy;
+        }
+
         public void SendMessage(string methodName, object value, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
             bool received = false;
@@ -166,6 +207,14 @@ namespace UnityEngine
             gameObject.SendMessage(methodName, value, options);
         }
 
+        internal Component Copy()
+        {
+            Component copy = (Component)MemberwiseClone();
+            copy.awoken = false;
+            copy.started = false;
+            return copy;
+        }
+
         internal void Enable()
         {
             if (!awoken)
@@ -192,6 +241,10 @@ namespace UnityEngine
     }
 
     public class MonoBehaviour : Component
+    {
+    }
+
+    public class Collider : Component
     {
     }
 
