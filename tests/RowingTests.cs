@@ -85,12 +85,23 @@ public class RowingTests : EngineTest
     }
 
     [Fact]
-    public void NoFishSpawnsWhenNoProbabilityBeatsTheRoll()
+    public void NoFishIsTrackedUnlessOneWithAPathSpawns()
     {
         FishSpeciesControl point = Find<FishSpeciesControl>("FishSpawnPoint");
         point.fishSpeciesData[1].probability = 0;
         point.fishSpeciesData[0].probability = 0;
         point.Show();
+        Assert.Null(point.splineControl);
+        Assert.Empty(FishGameManager.instance.fixedFish);
+
+        GameObject pathless = new GameObject("Fish3");
+        pathless.SetActive(false);
+        pathless.AddComponent<Collider>();
+        SpawnManager.Instance.prefabs.Add(new SpawnManager.SpawnPrefab { type = SpawnType.Fish, id = 3, prefab = pathless });
+        point.fishSpeciesData[0].probability = 100;
+        point.fishSpeciesData[0].fishIds = new[] { 3, 3 };
+        point.Show();
+        Assert.True(GameObject.Find("Fish3(Clone)").activeSelf);
         Assert.Null(point.splineControl);
         Assert.Empty(FishGameManager.instance.fixedFish);
     }
@@ -137,6 +148,21 @@ public class RowingTests : EngineTest
         Assert.Equal(0.8f, Time.timeScale);
         manager.Reset(false);
         Assert.Equal(1f, Time.timeScale);
+
+        manager.TweenTo(0, 0.5f);
+        Engine.Frame();
+        manager.Reset(false);
+        Engine.Frame();
+        Assert.Equal(1f, Time.timeScale);
+        manager.TweenTo(0, 0.1f);
+        for (int i = 0; i < 200; i++)
+        {
+            Engine.Frame();
+        }
+        Assert.Equal(0f, Time.timeScale);
+        Time.timeScale = 0.8f;
+        Engine.Frame();
+        Assert.Equal(0.8f, Time.timeScale);
     }
 
     [Fact]

@@ -77,14 +77,14 @@ public class FishSpeciesControl : MonoBehaviour
                         SetSpline(splineControl, fishSpeciesData[i]);
                         splineControl.Show();
                         fishTrigger.SetFishSpineControl(splineControl, false);
+
+                        //管理固定鱼数量相关
+                        FishGameManager.instance.AddFish(splineControl);
+
+                        //记录id
+                        splineControl.fishId = fishId;
+                        splineControl.creatType = creatType;
                     }
-
-                    //管理固定鱼数量相关
-                    FishGameManager.instance.AddFish(splineControl);
-
-                    //记录id
-                    splineControl.fishId = fishId;
-                    splineControl.creatType = creatType;
 
                     // Stop after the first match so only one fish spawns per call.
                     break;

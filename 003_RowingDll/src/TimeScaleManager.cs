@@ -3,7 +3,7 @@ using UnityEngine;
 public class TimeScaleManager : MonoBehaviour
 {
 
-    public TimeScaleManager instance;
+    public static TimeScaleManager instance;
 
     private void Awake()
     {
@@ -31,6 +31,7 @@ public class TimeScaleManager : MonoBehaviour
         else
         {
             Time.timeScale = 1.0f;
+            isStart = false;
         }
     }
 
@@ -41,9 +42,10 @@ public class TimeScaleManager : MonoBehaviour
             // Each frame closes a tweenTime fraction of the gap, so 0.5 from 1 toward 0 gives 0.5,
             // 0.25, 0.125; the value nears the target instead of timing out.
             Time.timeScale = Mathf.Lerp(Time.timeScale, targetScale, tweenTime);
-            // Exact float equality; isStart clears only once the lerp lands on targetScale.
-            if(Time.timeScale== targetScale)
+            // Within 0.001 of targetScale it lands there and the tween stops.
+            if(Mathf.Abs(Time.timeScale - targetScale) < 0.001f)
             {
+                Time.timeScale = targetScale;
                 isStart = false;
             }
         }

@@ -87,6 +87,11 @@ namespace UnityEngine
 
     public static class Mathf
     {
+        public static float Abs(float f)
+        {
+            return Math.Abs(f);
+        }
+
         public static float Clamp01(float value)
         {
             return value < 0 ? 0 : value > 1 ? 1 : value;
