@@ -84,6 +84,7 @@ public class ConfigTests : EngineTest
         FileUtil.loadConfig("localize", ref tables);
         Assert.Equal(2, tables.Count);
         Assert.Equal(2, tables[1].items.Count);
+        Assert.Equal("9999999", tables[1].channel);
     }
 
     private static Localize Table(string channel, params string[] keysAndValues)

@@ -25,7 +25,7 @@ public class LocalizeManager
 		list.Add(c1);
 		
 		c1 = new Localize();
-		c1.channel = "999999";
+		c1.channel = DefaultChannel;
 		c1.items = new List<LocalizeItem>();
 		c1.items.Add(new LocalizeItem());
 		c1.items.Add(new LocalizeItem());
