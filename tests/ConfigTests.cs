@@ -28,7 +28,7 @@ public class ConfigTests : EngineTest
         Assert.Equal(60000, PayConfigManager.getPayConfig(7).priceInLess);
         Assert.Null(PayConfigManager.getPayConfig(9));
 
-        string shipped = Path.Combine(ProjectFolder(), "004_part/data/Config/pay_config.json");
+        string shipped = Path.Combine(ProjectFolder(), "src/data/Config/pay_config.json");
         Assert.Equal(File.ReadAllText(shipped), File.ReadAllText(Path.Combine(dataPath, "Config/pay_config.json")));
     }
 
