@@ -17,7 +17,7 @@ public class PayConfigManager
 		public static void Initialize()
 		{
 		   	
-			string valstr = GameDataManager.getValstr((G_DataType) 29, false);
+			string valstr = GameDataManager.getValstr(G_DataType.PayConfigVersion, false);
 			// Prefer a copy named with the "-v" suffix and the stored value when that file exists;
 			// the chosen name is kept in the static field, so later reloads and
 			// CreateDefaultPayConfig use it too.
