@@ -34,8 +34,7 @@ public class JavaInterface : MonoBehaviour
     }
     public void handleResult(string result)
     {
-        int chargeId = -1;
-        chargeId = int.TryParse(result, out int parsed) ? parsed : -1;
+        int chargeId = int.TryParse(result, out int parsed) ? parsed : -1;
         Log.d("handleResult|||||||||||||||| : " + result + "__" + chargeId + "__" + onPayResultHandle);
 
             if (this.onPayResultHandle != null)
