@@ -32,7 +32,7 @@ public static class Scene
     public static void BuildChannelObjects(string scriptDefineSymbol)
     {
         Build<SDKManager>("SDKManager", manager => manager.scriptDefineSymbol = scriptDefineSymbol);
-        Build<DevieceLogManager>("DevieceLogManager", manager => { });
+        Build<DeviceLogManager>("DeviceLogManager", manager => { });
         Build<JavaInterface>("JavaInterface", javaInterface => { });
         Build<AldeniaManager>("AldeniaManager", manager => manager.mUIInf = manager.gameObject.AddComponent<UIPanelManager>());
         Build<PaymentManager>("PaymentManager", manager => { });

@@ -83,22 +83,22 @@ public class ChannelTests : EngineTest
     public void StepsAreSentOnceOnAndroidUntilTheGameStarts()
     {
         StartChannel("QQ", false);
-        DevieceLogManager.instance.SendEnterGameStep();
+        DeviceLogManager.instance.SendEnterGameStep();
         Assert.Empty(AndroidJavaClass.calls);
 
         StartChannel("QQ", true);
-        DevieceLogManager.instance.SendEnterGameStep();
+        DeviceLogManager.instance.SendEnterGameStep();
         Assert.Equal(new[] { "com.quatanex.logsdk.LogSDK.sendLog(com.unity3d.player.UnityPlayer.currentActivity, 1, 226)" }, AndroidJavaClass.calls);
 
-        DevieceLogManager.instance.SendStartGameStep();
-        DevieceLogManager.instance.SendLoadingStart();
+        DeviceLogManager.instance.SendStartGameStep();
+        DeviceLogManager.instance.SendLoadingStart();
         Assert.Equal(2, AndroidJavaClass.calls.Count);
         Assert.EndsWith("(com.unity3d.player.UnityPlayer.currentActivity, 15, 226)", AndroidJavaClass.calls[1]);
 
         StartChannel("QQ", true);
         PlayerUtils.Save("appLog", "4");
         PlayerUtils.Save("appLog_4", "1");
-        DevieceLogManager.instance.SendLoadingFinish();
+        DeviceLogManager.instance.SendLoadingFinish();
         Assert.Empty(AndroidJavaClass.calls);
     }
 

@@ -3,17 +3,17 @@ using UnityEngine;
 /// <summary>
 /// 设备日志统计管理
 /// </summary>
-public class DevieceLogManager : MonoBehaviour {
+public class DeviceLogManager : MonoBehaviour {
 
     #region 单例
-    private static DevieceLogManager _instance = null;
-    public static DevieceLogManager instance
+    private static DeviceLogManager _instance = null;
+    public static DeviceLogManager instance
     {
         get
         {
             if (_instance == null)
             {
-                _instance = new GameObject("DevieceLogManager").AddComponent<DevieceLogManager>();
+                _instance = new GameObject("DeviceLogManager").AddComponent<DeviceLogManager>();
             }
             return _instance;
         }
