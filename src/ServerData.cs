@@ -56,7 +56,7 @@ public class ServerData {
         return defaultVal;
     }
 
-    public static int GetIntParam(string key,int deaultVal) {
+    public static int GetIntParam(string key,int defaultVal) {
 
         string val = "";
         if (Dynamicparams.ContainsKey(key)) {
@@ -65,13 +65,13 @@ public class ServerData {
 
         int result = -1;
         if (int.TryParse(val, out result)) {
-            deaultVal = result;
+            defaultVal = result;
         }
 
-        return deaultVal;
+        return defaultVal;
     }
 
-    public static float GetFloatParam(string key, float deaultVal) {
+    public static float GetFloatParam(string key, float defaultVal) {
 
         string val = "";
         if (Dynamicparams.ContainsKey(key)) {
@@ -80,10 +80,10 @@ public class ServerData {
 
         float result = -1;
         if (float.TryParse(val, out result)) {
-            deaultVal = result;
+            defaultVal = result;
         }
 
-        return deaultVal;
+        return defaultVal;
     }
 
     public static string GetStringParam(string key, string defaultVal) {
