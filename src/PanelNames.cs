@@ -101,7 +101,7 @@ public class PanelNames
     /// Unlike the constants, these two are mutable static fields, so any code may reassign them at
     /// runtime and every later lookup through them uses the new value.
     /// </summary>
-    public static string Name = "BearPetAtlasPanel";
+    public static string PetAtlasPanel = "BearPetAtlasPanel";
     public static string RetreatPanel = "GameRetreatPanel";
 }
 
